@@ -1,0 +1,19 @@
+/*
+ * Copies an array's strings, in order, into a new list.
+ */
+using System.Collections.Generic;
+
+namespace Aliyun.OSS.Common
+{
+    public class myCommon
+    {
+        public static List<string> ToList(string[] arr)
+        {
+            List<string> s = new List<string>();
+            // A null array throws here.
+            foreach (string t in arr)
+                s.Add(t);
+            return s;
+        }
+    }
+}
