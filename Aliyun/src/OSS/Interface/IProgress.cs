@@ -1,6 +1,6 @@
 using System;
 
-namespace Aliyun.OSS.RennerelInterface
+namespace Aliyun.OSS.Interface
 {
     /// <summary>
     /// Upload code reports progress here and polls it to stop.
