@@ -9,11 +9,11 @@ namespace Aliyun.OSS.Common
     {
         public static List<string> ToList(string[] arr)
         {
-            List<string> s = new List<string>();
+            List<string> list = new List<string>();
             // A null array throws here.
-            foreach (string t in arr)
-                s.Add(t);
-            return s;
+            foreach (string item in arr)
+                list.Add(item);
+            return list;
         }
     }
 }
